@@ -7,7 +7,7 @@ internal sealed class _SmallBasicProgram {
     private static Primitive angle;
     private static Primitive size;
     private static Primitive a;
-    internal static void _Main() {
+    internal static void Main() {
         SmallBasicApplication.BeginProgram();
 
         Turtle.Show();

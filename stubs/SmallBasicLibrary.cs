@@ -27,8 +27,8 @@ namespace Microsoft.SmallBasic.Library {
         public static void PenUp() { penUp = true; }
         public static void PenDown() { penUp = false; }
         public static void Turn(Primitive angle) { heading += angle.Number; }
-        public static void TurnRight() { heading += 90; }
-        public static void TurnLeft() { heading -= 90; }
+        public static void TurnRight() { Turn(90); }
+        public static void TurnLeft() { Turn(-90); }
 
         public static void Move(Primitive distance) {
             double radians = heading * Math.PI / 180;

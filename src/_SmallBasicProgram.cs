@@ -1,6 +1,5 @@
 using Microsoft.SmallBasic.Library;
 using Microsoft.SmallBasic.Library.Internal;
-using TW = Microsoft.SmallBasic.Library.TextWindow;
 
 internal sealed class _SmallBasicProgram {
     private static Primitive sides;
@@ -94,7 +93,7 @@ internal sealed class _SmallBasicProgram {
         Turtle.TurnRight();
         Turtle.Move((Primitive)200d);
 
-    TW.PauseIfVisible();
+    TextWindow.PauseIfVisible();
     SmallBasicApplication.EndProgram();
     }
 }

@@ -93,7 +93,7 @@ internal sealed class _SmallBasicProgram {
         Turtle.TurnRight();
         Turtle.Move((Primitive)200d);
 
-    TextWindow.PauseIfVisible();
-    SmallBasicApplication.EndProgram();
+        TextWindow.PauseIfVisible();
+        SmallBasicApplication.EndProgram();
     }
 }
